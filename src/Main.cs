@@ -173,8 +173,9 @@ namespace AppConfig
                     process.Start();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("启动程序失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

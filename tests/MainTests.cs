@@ -78,6 +78,34 @@ namespace AppConfig.Tests
         }
 
         [Fact]
+        public void FinishSaysSoWhenTheLoaderCannotStart()
+        {
+            Assert.False(File.Exists("AppLoader.exe"));
+            var form = Open(Main.HeaderExeFile);
+            form.Controls["txtConfigKey"].Text = "norviria";
+            string shown = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form)
+                        {
+                            timer.Stop();
+                            shown = open.Text;
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                ((Button)form.Controls["btnOK"]).PerformClick();
+            }
+            Assert.Equal("错误", shown);
+        }
+
+        [Fact]
         public void WrongOrShortValidationCodeIsRefused()
         {
             MethodInfo check = typeof(Main).GetMethod("AuthorizationCodeCheck", BindingFlags.NonPublic | BindingFlags.Static);
